@@ -608,7 +608,7 @@ namespace GGMplusExtractor
                 // suffix.
                 pstr = p.Replace(dirName, "");
                 pstr = pstr.Replace(".ers", "");
-                pstr = pstr.Replace("\\", "");
+                pstr = pstr.Replace(Path.DirectorySeparatorChar.ToString(), "");
                 // A name shorter than seven characters throws here, so every merge input must
                 // start with a full tile id.
                 allTiles.Add(pstr.Substring(7, pstr.Length - 7));
@@ -656,8 +656,8 @@ namespace GGMplusExtractor
             FileInfo inputPathInfo = new FileInfo(pstr);
             string dirName = inputPathInfo.DirectoryName;
             string workDir = dirName;
-            if (workDir.Substring(workDir.Length - 1, 1) != "\\")
-                workDir += "\\";
+            if (workDir.Substring(workDir.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
+                workDir += Path.DirectorySeparatorChar;
             foreach (var p in ConversionListBox.Items)
             {
                 pstr = (string)p;
@@ -674,7 +674,7 @@ namespace GGMplusExtractor
                 }
                 pstr = pstr.Replace(dirName, "");
                 pstr = pstr.Replace(".ers", "");
-                pstr = pstr.Replace("\\", "");
+                pstr = pstr.Replace(Path.DirectorySeparatorChar.ToString(), "");
                 allTiles.Add(pstr);
             }
             mergeFileDir = RectifyDirectoryPath(dirName);
@@ -863,8 +863,8 @@ namespace GGMplusExtractor
                 downloadFolder = DownloadDirLinkLabel.Text.Trim();
                 Cursor.Current = Cursors.WaitCursor;
                 // Ensures a trailing separator before file names are appended.
-                if (downloadFolder.Substring(downloadFolder.Length - 1, 1) != "\\")
-                    downloadFolder += "\\";
+                if (downloadFolder.Substring(downloadFolder.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
+                    downloadFolder += Path.DirectorySeparatorChar;
                 string localTilePath = downloadFolder + ggmReadmeFile;
                 // The readme is fetched only once per download folder.
                 if (!File.Exists(localTilePath))
@@ -911,7 +911,7 @@ namespace GGMplusExtractor
                 funcPath = "geoid";
             // The label text is concatenated directly, so it must already end with a separator;
             // StartDownload's trailing-separator fix applies only to its local copy.
-            downloadFolder = DownloadDirLinkLabel.Text + funcPath + "\\";
+            downloadFolder = DownloadDirLinkLabel.Text + funcPath + Path.DirectorySeparatorChar;
             try
             {
                 //make sure download directory exists

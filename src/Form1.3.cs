@@ -44,7 +44,7 @@ namespace GGMplusExtractor
 
             
             // The output path is built by plain concatenation, so the folder must end in a
-            // backslash.
+            // directory separator.
             outputFolder = RectifyDirectoryPath(ConversionDirLinkLabel.Text);
             string file = outputFolder + MergeFileTextBox.Text;
             // func arrives with an extra leading character. Substring(1, 2) keeps the next two
@@ -228,7 +228,7 @@ namespace GGMplusExtractor
             Cursor.Current = Cursors.WaitCursor;
             String fileName = tileName;
             // Substring on an empty saveFolder would throw, so the folder must not be empty.
-            if (saveFolder.Substring(saveFolder.Length - 1) != @"\") saveFolder += @"\";
+            if (saveFolder.Substring(saveFolder.Length - 1) != Path.DirectorySeparatorChar.ToString()) saveFolder += Path.DirectorySeparatorChar;
 
             // write progress bar
             toolStripStatusLabel1.Visible = true;
@@ -472,12 +472,12 @@ namespace GGMplusExtractor
         }
 
         /// <summary>
-        /// Adds a trailing backslash if one is missing. An empty string throws in Substring.
+        /// Adds a trailing directory separator if one is missing. An empty string throws in Substring.
         /// </summary>
         private string RectifyDirectoryPath(string path)
         {
             string p = path;
-            if (p.Substring(p.Length - 1, 1) != "\\") p += "\\";
+            if (p.Substring(p.Length - 1, 1) != Path.DirectorySeparatorChar.ToString()) p += Path.DirectorySeparatorChar;
             return p;
         }
 
@@ -919,7 +919,7 @@ namespace GGMplusExtractor
 
                 path = ConversionListBox.SelectedItem.ToString();
                 FileInfo fi = new FileInfo(path);
-                directory = fi.DirectoryName + @"\";
+                directory = fi.DirectoryName + Path.DirectorySeparatorChar;
                 file = fi.Name;
                 extension = fi.Extension;
                 file = file.Replace(extension, "");

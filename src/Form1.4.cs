@@ -860,7 +860,7 @@ namespace GGMplusExtractor
         {
             Process.Start("http://www.agency.example/16942.aspx#19001");
         }
-        private void ralmeLiaToolStripMenuItem_Click(object sender, EventArgs e)
+        private void deptOfMinesPetroleumToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process.Start("http://www.agency.example/");
         }

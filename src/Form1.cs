@@ -221,7 +221,8 @@ namespace GGMplusExtractor
             string ggmReadmeFileDir = "http://ddfe.curtin.edu.au/gravitymodels/GGMplus/";
 
             string ggmReadmeFile = "GGMplus_readme.dat";
-            string defaultworkingFolder = @"C:\GGMplus\";
+            string defaultworkingFolder = Path.DirectorySeparatorChar == '\\' ? @"C:\GGMplus\"
+                : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "GGMplus") + Path.DirectorySeparatorChar;
             string workingFolder = "";
 
             string downloadFolder = "";
@@ -267,8 +268,6 @@ namespace GGMplusExtractor
             string defaultMergeFileName = "compilation";
 
             bool processActive = false;
-
-            private IContainer components = null;
         #endregion
 
         #region constructor
@@ -482,9 +481,9 @@ namespace GGMplusExtractor
             }
             else
             {
-                // The folder paths keep a trailing backslash, so file names can be appended
+                // The folder paths keep a trailing directory separator, so file names can be appended
                 // directly.
-                defaultDownloadFolder = workingFolder + defaultDownloadSubdir + @"\";
+                defaultDownloadFolder = workingFolder + defaultDownloadSubdir + Path.DirectorySeparatorChar;
                 MakeFolder(defaultDownloadFolder);
                 if (errorMessage != "")
                 {
@@ -492,7 +491,7 @@ namespace GGMplusExtractor
                 }
                 else
                 {
-                    defaultConversionFolder = workingFolder + defaultConversionSubdir + @"\";
+                    defaultConversionFolder = workingFolder + defaultConversionSubdir + Path.DirectorySeparatorChar;
                     MakeFolder(defaultConversionFolder);
                     if (errorMessage != "")
                     {
@@ -500,7 +499,7 @@ namespace GGMplusExtractor
                     }
                     else
                     {
-                        defaultCompilationFolder = workingFolder + defaultCompilationSubdir + @"\";
+                        defaultCompilationFolder = workingFolder + defaultCompilationSubdir + Path.DirectorySeparatorChar;
                         MakeFolder(defaultCompilationFolder);
                         if (errorMessage != "")
                         {
