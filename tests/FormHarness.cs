@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -43,24 +44,46 @@ namespace GGMplusExtractor.Tests
                 Directory.Delete(WorkingFolder, true);
         }
 
+        /// <summary>
+        /// Mono's Windows Forms hands web client events to the first thread that made a form, so
+        /// every test's form runs on this one thread.
+        /// </summary>
+        static readonly BlockingCollection<Action> uiWork = StartUiThread();
+
+        static BlockingCollection<Action> StartUiThread()
+        {
+            BlockingCollection<Action> work = new BlockingCollection<Action>();
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                    action();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return work;
+        }
+
         public static void Run(Action<Form1> test)
         {
             Exception failure = null;
-            Thread thread = new Thread(() =>
+            using (ManualResetEvent done = new ManualResetEvent(false))
             {
-                try
+                uiWork.Add(() =>
                 {
-                    using (Form1 form = new Form1())
-                        test(form);
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                    try
+                    {
+                        using (Form1 form = new Form1())
+                            test(form);
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    done.Set();
+                });
+                done.WaitOne();
+            }
             if (failure != null)
                 throw new Exception("The form failed", failure);
         }
