@@ -360,6 +360,9 @@ namespace GGMplusExtractor
             // GridPanel sits on top of the picture box at the same bounds. ConversionPanel and
             // TileRangePanel likewise share a location with the panel they alternate with, and
             // visibility decides which one shows.
+            // Mono keeps a hidden control whose window is made before its parent's outside that
+            // parent, so the picture panel's window is made before the grid panel is drawn on.
+            IntPtr pictureHandle = PicturePanel.Handle;
             PicturePanel.Controls.Add(GridPanel);
             GridPanel.Location = pictureBox1.Location;
             GridPanel.Size = pictureBox1.Size;
