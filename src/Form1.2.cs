@@ -236,7 +236,6 @@ namespace GGMplusExtractor
                 {
                     ShowMergePanel();
                     MergeTilesPanel.Enabled = true;
-                    StartDownloadButton.Enabled = true;
                     if (!ShowConversionImageCheckBox.Checked && drawGrid)
                         DrawGridOfTiles(mergeRowList, mergeDataRowList, false, SelectedConversionListTile());
                 }
@@ -588,7 +587,7 @@ namespace GGMplusExtractor
             }
 
 
-            StartDownloadButton.Enabled = true;
+            StartDownloadButton.Enabled = mergeFileFunctional != "";
         }
         /// <summary>
         /// Checks that all input files are the same functional type
@@ -663,13 +662,14 @@ namespace GGMplusExtractor
                 pstr = (string)p;
                 FileInfo fi = new FileInfo(pstr);
                 // Every merge input must sit in the first file's directory; on a mismatch this
-                // returns before mergeRowList is rebuilt, so the earlier value is left in place.
+                // clears mergeRowList and returns, so no earlier layout is merged.
                 if (fi.DirectoryName != dirName)
                 {
                     MessageBox.Show("All files to be merged must be in the same directory",
                         "Files in multiple directories", 
                         MessageBoxButtons.OK, 
                         MessageBoxIcon.Exclamation);
+                    mergeRowList = null;
                     return;
                 }
                 pstr = pstr.Replace(dirName, "");
@@ -1070,7 +1070,7 @@ namespace GGMplusExtractor
                 ShowMergePanel();
                 MergeTilesPanel.Visible = true;
                 DoMerge(mergeFileFunctional);
-                toolStripStatusLabel1.Text = "Compilation grid created: " + mergeFileDir + mergeFileName;
+                toolStripStatusLabel1.Text = "Compilation grid created: " + outputFolder + mergeFileName;
                 toolStripStatusLabel2.Visible = false;
                 ClearList();
                 if (drawGrid)

@@ -990,7 +990,7 @@ namespace GGMplusExtractor
             if (SelectedTilesListBox.Items.Count > 0)
             {
                 StartDownloadButton.Enabled = true;
-                ConversionListBox.SelectedIndex = 0;
+                SelectedTilesListBox.SelectedIndex = 0;
                 
             }
             Cursor.Current = Cursors.Default;
