@@ -7,8 +7,6 @@ namespace GGMplusExtractor.Tests
 {
     public class ConvertTests
     {
-        static readonly char Sep = Path.DirectorySeparatorChar;
-
         [Fact]
         public void ConvertModeWritesGridsOfChosenFilesIntoTheOutputFolder()
         {

@@ -10,8 +10,6 @@ namespace GGMplusExtractor.Tests
 {
     public class DownloadTests
     {
-        static readonly char Sep = Path.DirectorySeparatorChar;
-
         /// <summary>
         /// Checks an ER Mapper grid and its header against the stand-in's values for the tile:
         /// grid line L, cell C is the downloaded file's value number C*2500 + 2499 - L.

@@ -71,11 +71,11 @@ namespace GGMplusExtractor.Tests
                 LinkLabel downloads = Get<LinkLabel>(form, "DownloadDirLinkLabel");
                 downloads.Text = "elsewhere";
                 Assert.Single(ClosingDialogs(form, () => Click(form, "DownloadFolderButton")));
-                Assert.Equal(WorkingFolder + "downloads" + Path.DirectorySeparatorChar, downloads.Text);
+                Assert.Equal(WorkingFolder + "downloads" + Sep, downloads.Text);
 
                 Get<RadioButton>(form, "DifferentFolderRadioButton").Checked = true;
                 Assert.Single(ClosingDialogs(form, () => Click(form, "OutputFolderButton")));
-                Assert.Equal(WorkingFolder + "ermapper_files" + Path.DirectorySeparatorChar, Get<LinkLabel>(form, "ConversionDirLinkLabel").Text);
+                Assert.Equal(WorkingFolder + "ermapper_files" + Sep, Get<LinkLabel>(form, "ConversionDirLinkLabel").Text);
             });
         }
 

@@ -21,6 +21,7 @@ namespace GGMplusExtractor.Tests
     /// </summary>
     static class FormHarness
     {
+        public static readonly char Sep = Path.DirectorySeparatorChar;
         public static readonly string WorkingFolder;
 
         static FormHarness()
@@ -39,7 +40,7 @@ namespace GGMplusExtractor.Tests
                 Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), tileList), true);
 
             // tests.runsettings points HOME at a folder of the tests' own; start it empty.
-            WorkingFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "GGMplus") + Path.DirectorySeparatorChar;
+            WorkingFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "GGMplus") + Sep;
             if (WorkingFolder.StartsWith(Path.GetTempPath()) && Directory.Exists(WorkingFolder))
                 Directory.Delete(WorkingFolder, true);
         }

@@ -9,8 +9,6 @@ namespace GGMplusExtractor.Tests
 {
     public class MosaicTests
     {
-        static readonly char Sep = Path.DirectorySeparatorChar;
-
         /// <summary>
         /// Puts the grids in the list as the file dialog leaves them, through the folder button.
         /// </summary>

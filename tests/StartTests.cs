@@ -15,7 +15,7 @@ namespace GGMplusExtractor.Tests
                 Assert.Equal(File.ReadAllLines("_GGMplus_tilelist_dh.txt"), Get<System.Collections.Generic.List<string>>(form, "tileList"));
                 foreach (string sub in new[] { "downloads", "ermapper_files", "compilations" })
                     Assert.True(Directory.Exists(WorkingFolder + sub));
-                Assert.Equal(WorkingFolder + "downloads" + Path.DirectorySeparatorChar, Get<LinkLabel>(form, "DownloadDirLinkLabel").Text);
+                Assert.Equal(WorkingFolder + "downloads" + Sep, Get<LinkLabel>(form, "DownloadDirLinkLabel").Text);
                 Assert.StartsWith("1.0.0", Get<ToolStripStatusLabel>(form, "toolStripStatusLabel_build").Text);
                 Assert.Equal(System.DateTime.Today.ToString("dd MMM yyyy"), Get<ToolStripStatusLabel>(form, "toolStripStatusLabel_date").Text);
                 Assert.StartsWith("http://127.0.0.1:", Get<TextBox>(form, "ProxyAddressTextBox").Text);
