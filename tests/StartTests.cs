@@ -24,5 +24,18 @@ namespace GGMplusExtractor.Tests
                 Assert.Equal("Tile: S20E120 -- 'ga' data type image", Get<Label>(form, "PictureCaptionLabel").Text);
             });
         }
+
+        [Fact]
+        public void StartShowsTheCannotConnectPanelWhenTheTestTileCannotBeFetched()
+        {
+            Run(form =>
+            {
+                Set(form, "testTileName", "N00E050");
+                Call(form, "DoStartup");
+                Assert.True(Get<Panel>(form, "ProxyErrorPanel").Visible);
+                Assert.StartsWith("(404) File not found", Get<string>(form, "errorMessage"));
+                Assert.Null(Get<PictureBox>(form, "pictureBox1").Image);
+            });
+        }
     }
 }
