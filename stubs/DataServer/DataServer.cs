@@ -70,12 +70,10 @@ namespace GGMplusDataServer
             try
             {
                 Uri url = context.Request.Url;
-                string path = url.AbsolutePath.StartsWith(Root) ? url.AbsolutePath.Substring(Root.Length) : "";
+                string path = url.Host == Host && url.AbsolutePath.StartsWith(Root) ? url.AbsolutePath.Substring(Root.Length) : "";
                 Match m = TilePath.Match(path);
                 byte[] body = null;
-                if (url.Host != Host)
-                    body = null;
-                else if (path == "GGMplus_readme.dat")
+                if (path == "GGMplus_readme.dat")
                     body = Encoding.ASCII.GetBytes("GGMplus data server stand-in: every tile is computed from smooth formulas\n"
                         + "of latitude and longitude (see DataServer.cs); it is not the GGMplus model.\n");
                 else if (m.Success && m.Groups[1].Value == (m.Groups[3].Value == "ha" ? "geoid" : m.Groups[3].Value)
