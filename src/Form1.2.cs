@@ -82,9 +82,9 @@ namespace GGMplusExtractor
             // removal does not trigger redraws part way through; it is reattached at the end.
             ConversionListBox.SelectedIndexChanged -=
                 new System.EventHandler(ConversionListBox_SelectedIndexChanged);
-            // Removing the last item goes through ClearList so that the buttons and counters are
-            // reset too.
-            if (ConversionListBox.Items.Count == 1)
+            // Removing the last item, or every item, goes through ClearList so that the buttons and
+            // counters are reset too.
+            if (ConversionListBox.Items.Count == 1 || ConversionListBox.SelectedIndices.Count == ConversionListBox.Items.Count)
                 ClearList();
             else
             {
@@ -335,6 +335,7 @@ namespace GGMplusExtractor
             {
                 pictureBox1.Visible = true;
                 GridPanel.Visible = false;
+                g.Dispose();
             }
             else
             {
@@ -393,9 +394,13 @@ namespace GGMplusExtractor
                 pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                 pen.DashCap = System.Drawing.Drawing2D.DashCap.Triangle;
                 grid.Draw(g, pen);
+                pen.Dispose();
 
                 if (tileGrid == null)
+                {
+                    g.Dispose();
                     return;
+                }
                 //ok, we've got tiles to draw
 
 
@@ -479,12 +484,14 @@ namespace GGMplusExtractor
                     Application.DoEvents();
                 }//next i
 
+                t.Dispose();
                 t = new Font("Arial", 10);
                 g.DrawString("Data tiles in range: " + ctr.ToString(), t, b, x0,panelHeight-20);
 
                 t.Dispose();
                 b.Dispose();
                 bb.Dispose();
+                bbb.Dispose();
                 g.Dispose();
                 toolStripStatusLabel1.Text = "";
 
@@ -981,8 +988,8 @@ namespace GGMplusExtractor
                         MessageBox.Show(errorMessage, "Problem reading GGMplus file '" + tileName + "'\n");
                     }
                 }
-                // The source file is deleted even when conversion reported a reading error.
-                if (DeleteGgmCheckBox.Checked)
+                // The source file is kept when reading or conversion reported an error.
+                if (DeleteGgmCheckBox.Checked && errorMessage == "")
                     File.Delete(localTilePath);
 
             }//errorMessage = ""
@@ -1057,7 +1064,10 @@ namespace GGMplusExtractor
                 }
             }
             ReadGgmFile(funcPath);
-            WriteErmFile(funcPath, outputFolder);
+            if (errorMessage == "")
+                WriteErmFile(funcPath, outputFolder);
+            else
+                MessageBox.Show(errorMessage, "Problem reading GGMplus file '" + tileName + "'\n");
         }
         void StartMerge()
         {
@@ -1066,9 +1076,11 @@ namespace GGMplusExtractor
             if (CheckMergeFileName())
             {
                 // ShowMergePanel is run again to recompute the functional type and tile range just
-                // before merging.
+                // before merging; it leaves the start button off when the merge is refused or
+                // declined.
                 ShowMergePanel();
                 MergeTilesPanel.Visible = true;
+                if (!StartDownloadButton.Enabled) return;
                 DoMerge(mergeFileFunctional);
                 toolStripStatusLabel1.Text = "Compilation grid created: " + outputFolder + mergeFileName;
                 toolStripStatusLabel2.Visible = false;

@@ -435,8 +435,10 @@ namespace GGMplusExtractor
 
             try
             {
-                // The handlers are added on every call, so each call adds another set of
-                // subscribers to the same webClient.
+                // The handlers are removed before they are added, so the shared webClient keeps
+                // one subscriber of each.
+                webClient.DownloadFileCompleted -= new AsyncCompletedEventHandler(Completed);
+                webClient.DownloadProgressChanged -= new DownloadProgressChangedEventHandler(ProgressChanged);
                 webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed);
                 webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(ProgressChanged);
                 webClient.DownloadFileAsync(new Uri(source), target);
@@ -468,6 +470,7 @@ namespace GGMplusExtractor
 
         void Completed(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null) errorMessage = e.Error.ToString();
             downloadCompleted = true;
         }
 

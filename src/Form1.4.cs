@@ -427,7 +427,7 @@ namespace GGMplusExtractor
             // A null sender is an internal refresh call. It only re-enables the add button and
             // skips the range rebuild.
             if (ltb == null) { AddRangeToListButton.Enabled = true; return; }
-            if (NonNumber(ltb)) { AddRangeToListButton.Enabled = true; return; }
+            if (NonNumber(ltb)) return;
 
             LatFromTextBox.BackColor = Color.Empty;
             LatToTextBox.BackColor = Color.Empty;
@@ -489,7 +489,8 @@ namespace GGMplusExtractor
 
             //get tiles between these tiles and draw grid
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-            if (LatFromTextBox.Text != "" && LatToTextBox.Text != "" && LongFromTextBox.Text != "" && LongToTextBox.Text != "")
+            if (LatFromTextBox.Text != "" && LatToTextBox.Text != "" && LongFromTextBox.Text != "" && LongToTextBox.Text != ""
+                && !(NonNumber(LatFromTextBox) | NonNumber(LatToTextBox) | NonNumber(LongFromTextBox) | NonNumber(LongToTextBox)))
             {
                 GetTileRange();
                 int rows = rowList.Length;
@@ -652,6 +653,8 @@ namespace GGMplusExtractor
 
         private void GetTileRange()
         {
+            // A box that holds no number leaves the range as it was.
+            if (NonNumber(LatFromTextBox) | NonNumber(LatToTextBox) | NonNumber(LongFromTextBox) | NonNumber(LongToTextBox)) return;
             ShowStatusMessage("", "Finding tiles in range ...");
             int remainder = 0;
             string latDir = LatFromComboBox.Text;
@@ -900,9 +903,8 @@ namespace GGMplusExtractor
                 // resource. It is copied out to the temp folder so the shell can open it.
                 using (System.IO.Stream file = thisExe.GetManifestResourceStream(thisExe.GetName().Name + "." + strLicenceFilename))
                 {
-                    // OpenOrCreate does not truncate, so if an older, longer file is already
-                    // there, its trailing bytes stay after the newly copied content.
-                    using (Stream downloadStream = new FileStream(downloadFile, FileMode.OpenOrCreate, FileAccess.Write))
+                    // Create truncates an older, longer file that is already there.
+                    using (Stream downloadStream = new FileStream(downloadFile, FileMode.Create, FileAccess.Write))
                     {
                         byte[] buffer = new byte[32768];
                         int read;

@@ -621,7 +621,7 @@ namespace GGMplusExtractor
                 // embedded file must keep that exact name.
                 using (Stream res = execAssembly.GetManifestResourceStream(execAssembly.GetName().Name + "." + dataPath))
                 {
-                    using (Stream dest = new FileStream(tempFile, FileMode.OpenOrCreate, FileAccess.Write))
+                    using (Stream dest = new FileStream(tempFile, FileMode.Create, FileAccess.Write))
                     {
                         // The copy uses a 32 KB buffer and loops until Read returns 0.
                         byte[] b = new byte[32768];

@@ -43,6 +43,12 @@ namespace GGMplusExtractor.Tests
                 DownloadTests.AssertGrid(output + "S20E120_eta", "S20E120", "eta", 2);
                 DownloadTests.AssertGrid(output + "S20E125_eta", "S20E125", "eta", 2);
                 Assert.Empty(files.Items);
+
+                File.WriteAllBytes(eta + "S20E130.eta", new byte[100]);
+                files.Items.Add(eta + "S20E130.eta");
+                ClosingDialogs(form, () => Click(form, "FilesForConversionButton"));
+                Assert.Equal(new[] { "Problem reading GGMplus file 'S20E130'\n" }, ClosingDialogs(form, () => Click(form, "StartDownloadButton")));
+                Assert.False(File.Exists(output + "S20E130_eta"));
             });
         }
     }

@@ -122,6 +122,10 @@ namespace GGMplusExtractor.Tests
                 TextBox longTo = Get<TextBox>(form, "LongToTextBox");
                 latTo.Text = "x5";
                 Assert.Equal(System.Drawing.Color.Yellow, latTo.BackColor);
+                Click(form, "ClearListButton");
+                longTo.Text = "004";
+                Assert.Equal("", inRange.Text);
+                Assert.Equal(System.Drawing.Color.Yellow, latTo.BackColor);
                 latTo.Text = "75";
                 Assert.Equal("55", latTo.Text);
                 longTo.Text = "190";

@@ -120,9 +120,10 @@ namespace GGMplusExtractor.Tests
         }
 
         /// <summary>
-        /// Runs the action and closes every modal dialog that it opens; returns each dialog's title.
+        /// Runs the action and closes every modal dialog that it opens, through its button named
+        /// answer where it has one; returns each dialog's title.
         /// </summary>
-        public static List<string> ClosingDialogs(Form1 form, Action action)
+        public static List<string> ClosingDialogs(Form1 form, Action action, string answer = null)
         {
             List<string> titles = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -134,7 +135,11 @@ namespace GGMplusExtractor.Tests
                     if (open != form && open.Modal)
                     {
                         titles.Add(open.Text);
-                        open.Close();
+                        Button button = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
+                        if (button != null)
+                            button.PerformClick();
+                        else
+                            open.Close();
                     }
                 }
             };

@@ -67,13 +67,16 @@ namespace GGMplusExtractor.Tests
         }
 
         [Fact]
-        public void MosaicRefusesMixedFunctionalsAndMixedFolders()
+        public void MosaicRefusesMixedFunctionalsMixedFoldersAndDeclinedLargeMosaics()
         {
             Run(form =>
             {
                 string folder = WorkingFolder + "refused" + Sep;
                 Button start = Get<Button>(form, "StartDownloadButton");
+                Click(form, "AddToListButton");
                 Call(form, "mergeToolStripMenuItem_Click", null, null);
+                Click(form, "RemoveButton");
+                Assert.Empty(Get<ListBox>(form, "ConversionListBox").Items);
 
                 ChooseGrids(form, folder + "S20E120_dg.ers", folder + "S20E125_dg.ers");
                 Assert.True(start.Enabled);
@@ -87,6 +90,13 @@ namespace GGMplusExtractor.Tests
                 Assert.Equal(new[] { "Browse to select ER Mapper grid files", "Files in multiple directories" },
                     ChooseGrids(form, folder + "S20E120_dg.ers", folder + "other" + Sep + "S20E125_dg.ers"));
                 Assert.False(start.Enabled);
+
+                ChooseGrids(form, folder + "S20E120_dg.ers", folder + "N20E155_dg.ers");
+                Assert.True(start.Enabled);
+                Get<TextBox>(form, "MergeFileTextBox").Text = "declined";
+                Assert.Equal(new[] { "Large compilation set!" }, ClosingDialogs(form, () => Click(form, "StartDownloadButton"), "No"));
+                Assert.False(File.Exists(WorkingFolder + "compilations" + Sep + "declined"));
+                Assert.Equal(2, Get<ListBox>(form, "ConversionListBox").Items.Count);
             });
         }
     }
