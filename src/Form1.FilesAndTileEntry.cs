@@ -14,28 +14,27 @@ namespace GGMplusExtractor
     {
         /// <summary>
         /// Builds one mosaic grid from the tiles in mergeRowList. Each tile is 2500 x 2500 cells,
-        /// so the output has z*2500 lines of s*2500 cells each, written line by line. Tiles are
-        /// read as little-endian values, which is the order WriteErmFile writes them in.
+        /// so the output has tileRows*2500 lines of tileColumns*2500 cells each, written line by
+        /// line. Tiles are read as little-endian values, which is the order WriteErmFile writes
+        /// them in.
         /// </summary>
         private void DoMerge(string func)
         {
 
             #region setup informtion
-            // z = length of compilation in rows (joined)
-            Int32 z = mergeRowList.Length;  // number of rows of 2500 in the grid
-            // s = width of compilation in columns (joined)
-            Int32 s = mergeRowList[0].Count;  // number of columns of 2500 in the grid
+            Int32 tileRows = mergeRowList.Length;  // number of rows of 2500 in the grid
+            Int32 tileColumns = mergeRowList[0].Count;  // number of columns of 2500 in the grid
             Int32 count = 0;
             // Null cell value for 32-bit grids, -2^31 = -2147483648. It matches the NullCellValue
             // that WriteErsHeader writes for "ga" and "ha".
-            Int32 ix = (Int32)Math.Pow(-2.0, 31.0);
+            Int32 nullValue32 = Int32.MinValue;
             // Null cell value for 16-bit grids, -2^15 = -32768. It matches the 16-bit
             // NullCellValue in the header.
-            Int16 ixs = (Int16)Math.Pow(-2.0, 15.0);
+            Int16 nullValue16 = Int16.MinValue;
 
             // Example: a mosaic of 2 tile rows by 3 tile columns gives 5000 lines of 7500 cells.
-            Int32 numLines = z * 2500;
-            Int32 numCells = s * 2500;
+            Int32 numLines = tileRows * 2500;
+            Int32 numCells = tileColumns * 2500;
             Byte[] signedInt32 = new byte[4];
             Byte[] signedInt16 = new byte[2];
 
@@ -49,16 +48,15 @@ namespace GGMplusExtractor
             string file = outputFolder + MergeFileTextBox.Text;
             // func arrives with an extra leading character. Substring(1, 2) keeps the next two
             // characters, so the incoming value must be at least three characters long.
-            func = func.Substring(1, 2);  // drop letter 'f' that was added
-            Int32 fileFunc = 0;
-            // Bytes per cell. "ga" and "ha" tiles are stored as Int32 and every other data type as
-            // Int16. This must agree with the choice made in WriteErmFile and WriteErsHeader.
-            if (func == "ga" || func =="ha") fileFunc = 4; else fileFunc = 2;
+            func = func.Substring(1, 2);  // drop the '_' that precedes it in the file name
+            Int32 bytesPerCell = 0;
+            // "ga" and "ha" tiles are stored as Int32 and every other data type as Int16. This
+            // must agree with the choice made in WriteErmFile and WriteErsHeader.
+            if (func == "ga" || func =="ha") bytesPerCell = 4; else bytesPerCell = 2;
             BinaryWriter bw = new BinaryWriter(File.Open(file, FileMode.Create));
 
-            String getFile = "";
             Int32 lineCount = 0;
-            Int32 lastCount = 0;
+            Int32 lineOffset = 0;
             toolStripProgressBar1.Visible = true;
             toolStripStatusLabel1.Text = "Making compilation grid ... ";
             string fileID;
@@ -69,12 +67,12 @@ namespace GGMplusExtractor
             toolStripProgressBar1.Maximum = 100;
 
             #region do it
-            for (int row = 0; row < z; row++)
+            for (int row = 0; row < tileRows; row++)
             {
-                // lastCount is the byte offset of the current line within each tile file. It
+                // lineOffset is the byte offset of the current line within each tile file. It
                 // restarts at 0 for every row of tiles, because each tile file starts at its own
                 // top line.
-                lastCount = 0;
+                lineOffset = 0;
                 for (int line = 0; line < 2500; line++)
                 {
                     // lineCount is the write position in the mosaic line. It advances by 2500 for
@@ -84,14 +82,14 @@ namespace GGMplusExtractor
                     // missing tile would inherit cells left over from the previous line.
                     for (int x = 0; x < numCells; x++) // important
                     {
-                        lineData[x] = ix;
-                        lineData16[x] = ixs;
+                        lineData[x] = nullValue32;
+                        lineData16[x] = nullValue16;
                     }
 
                     toolStripStatusLabel2.Text = "Writing line #: " + (count+1).ToString() + " of " + numLines.ToString();
                     // numLines / 100 is zero when the mosaic has fewer than 100 lines, and the
-                    // modulo would then throw DivideByZeroException. With z >= 1 there are at
-                    // least 2500 lines, so the divisor is at least 25.
+                    // modulo would then throw DivideByZeroException. With tileRows >= 1 there are
+                    // at least 2500 lines, so the divisor is at least 25.
                     if (count % (numLines / 100) == 0)
                     {
                         toolStripProgressBar1.Value = pbCount;
@@ -116,15 +114,15 @@ namespace GGMplusExtractor
                             using (BinaryReader br = new BinaryReader(File.Open(fileID, FileMode.Open, FileAccess.Read)))
                             {
                                 // Tiles have no header, so line n of a tile starts at n * 2500 *
-                                // fileFunc bytes. For a 32-bit tile, line 3 starts at 30000.
-                                br.BaseStream.Seek(lastCount, System.IO.SeekOrigin.Begin);
+                                // bytesPerCell bytes. For a 32-bit tile, line 3 starts at 30000.
+                                br.BaseStream.Seek(lineOffset, System.IO.SeekOrigin.Begin);
 
                                 // If a tile file is shorter than expected, ReadBytes returns fewer
                                 // bytes and BitConverter throws. Each tile must be exactly 2500 x
                                 // 2500 cells of the selected type.
                                 for (int i = 0; i < 2500; i++)
                                 {
-                                    if (fileFunc == 4)
+                                    if (bytesPerCell == 4)
                                     {
                                         signedInt32 = br.ReadBytes(4);
                                         lineData[lineCount] = BitConverter.ToInt32(signedInt32, 0);
@@ -146,12 +144,12 @@ namespace GGMplusExtractor
 
                     for (int i = 0; i < lineCount; i++)
                     {
-                        if (fileFunc == 4) bw.Write(lineData[i]); else bw.Write(lineData16[i]);
+                        if (bytesPerCell == 4) bw.Write(lineData[i]); else bw.Write(lineData16[i]);
                     }
                     
                     // Moves to the next line within each tile: 10000 bytes for 32-bit tiles, 5000
                     // for 16-bit tiles.
-                    lastCount += 2500 * fileFunc;
+                    lineOffset += 2500 * bytesPerCell;
                     count++;
                 }
             }
@@ -330,25 +328,25 @@ namespace GGMplusExtractor
         private void WriteErsHeader(string saveFolder, string filename, string lat, string lng, string func, int lines, int cells)
         {
 
-            string ggmfunc ="" , noData ="" ;
+            string cellType ="" , noData ="" ;
             if (func == "ga" || func == "ha") 
-            { ggmfunc = "Signed32BitInteger"; noData = "-2147483648"; }
-            else {ggmfunc = "Signed16BitInteger"; noData = "-32768"; }
+            { cellType = "Signed32BitInteger"; noData = "-2147483648"; }
+            else {cellType = "Signed16BitInteger"; noData = "-32768"; }
 
-            string DateString;
-            string FileName;
+            string dateString;
+            string headerFile;
             DateTime d = DateTime.Now;
             d = d.ToUniversalTime();
             // The timestamp is taken in UTC and labelled GMT. The two spaces in the format are
             // part of the pattern.
-            DateString = d.ToString(@"ddd MMM dd  HH:mm:ss 'GMT' yyyy ");
-            FileName = saveFolder +  filename + ".ers";
+            dateString = d.ToString(@"ddd MMM dd  HH:mm:ss 'GMT' yyyy ");
+            headerFile = saveFolder +  filename + ".ers";
             // The old header is deleted first because the writer below opens in append mode.
             // Appending to an existing file would produce two headers in one file.
-            if (File.Exists(FileName)) File.Delete(FileName);
-            StreamWriter objWriter = new StreamWriter(FileName, true);
+            if (File.Exists(headerFile)) File.Delete(headerFile);
+            StreamWriter objWriter = new StreamWriter(headerFile, true);
             objWriter.WriteLine("DatasetHeader Begin");
-            objWriter.WriteLine("\tLastUpdated\t= " + DateString);
+            objWriter.WriteLine("\tLastUpdated\t= " + dateString);
             objWriter.WriteLine("    Version\t= \"11.0\"");
             objWriter.WriteLine("\tDataSetType\t= ERStorage");
             objWriter.WriteLine("\tDataType\t= Raster");
@@ -362,7 +360,7 @@ namespace GGMplusExtractor
             // LSBFirst matches the output of BinaryWriter, which always writes little-endian.
             objWriter.WriteLine("\tByteOrder\t= LSBFirst");
             objWriter.WriteLine("\tRasterInfo Begin");
-            objWriter.WriteLine("\t\tCellType\t= " + ggmfunc);
+            objWriter.WriteLine("\t\tCellType\t= " + cellType);
             objWriter.WriteLine("\t\tNrOfLines\t= " + lines.ToString());
             objWriter.WriteLine("\t\tNrOfCellsPerLine\t= " + cells.ToString());
             objWriter.WriteLine("\t\tNrOfBands\t= 1");
@@ -947,7 +945,7 @@ namespace GGMplusExtractor
             }
         }
 
-        private void GgmWebsiteLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void WorkingDirLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start(workingFolder);
         }

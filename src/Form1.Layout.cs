@@ -192,7 +192,7 @@ namespace GGMplusExtractor
             this.OptionsTabPage = new System.Windows.Forms.TabPage();
             this.SettingsTabPage = new System.Windows.Forms.TabPage();
             this.PicturePanel = new System.Windows.Forms.Panel();
-            this.button1 = new System.Windows.Forms.Button();
+            this.StopButton = new System.Windows.Forms.Button();
             this.statusStrip1.SuspendLayout();
             this.ProxyErrorPanel.SuspendLayout();
             this.DataTypePanel.SuspendLayout();
@@ -646,7 +646,7 @@ namespace GGMplusExtractor
             this.WorkingDirLinkLabel.TabStop = true;
             this.WorkingDirLinkLabel.Text = "Working directory";
             this.WorkingDirLinkLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.WorkingDirLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.GgmWebsiteLinkLabel_LinkClicked);
+            this.WorkingDirLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.WorkingDirLinkLabel_LinkClicked);
             // 
             // LongFromComboBox
             // 
@@ -1979,23 +1979,23 @@ namespace GGMplusExtractor
             this.PicturePanel.Size = new System.Drawing.Size(460, 491);
             this.PicturePanel.TabIndex = 91;
             // 
-            // button1
+            // StopButton
             // 
-            this.button1.Location = new System.Drawing.Point(832, 86);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 92;
-            this.button1.Text = "Stop";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Visible = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.StopButton.Location = new System.Drawing.Point(832, 86);
+            this.StopButton.Name = "StopButton";
+            this.StopButton.Size = new System.Drawing.Size(75, 23);
+            this.StopButton.TabIndex = 92;
+            this.StopButton.Text = "Stop";
+            this.StopButton.UseVisualStyleBackColor = true;
+            this.StopButton.Visible = false;
+            this.StopButton.Click += new System.EventHandler(this.StopButton_Click);
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1641, 681);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.StopButton);
             this.Controls.Add(this.PicturePanel);
             this.Controls.Add(this.licenceLinkLabel);
             this.Controls.Add(this.tabControl1);

@@ -386,10 +386,8 @@ namespace GGMplusExtractor
                 Grid grid = new Grid();
                 grid.Origin = new Point(x0, y0);
                 grid.GridCellSize = new Size(newCellSize, newCellSize);
-                // These property names are crossed: HorizontalCells receives the row count and
-                // VerticalCells the column count, and Grid.Draw is given them that way.
-                grid.HorizontalCells = numRows; //column # (tiles)
-                grid.VerticalCells = numCols;  //row # (tiles)
+                grid.Rows = numRows;
+                grid.Columns = numCols;
                 Pen pen = new Pen(Color.Blue, 2);
                 pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                 pen.DashCap = System.Drawing.Drawing2D.DashCap.Triangle;
@@ -405,45 +403,45 @@ namespace GGMplusExtractor
 
 
                 #region draw numbering
-                string[] lats = new string[numCols];
-                string[] lons = new string[numRows];
+                string[] lons = new string[numCols];
+                string[] lats = new string[numRows];
                 //cells should be labeled with combination of 
-                //  lats (horizontal 'numbering') and lons (vertical 'numbering')
+                //  lons (horizontal 'numbering') and lats (vertical 'numbering')
                 float x1 = x0 - newCellSize / 2 - 10;
                 float xh = newCellSize;
                 float y1 = y0 - newCellSize / 2 - 5;
                 float yh = newCellSize;
-                Font t = new Font("Arial", 7);
-                System.Drawing.SolidBrush b = new System.Drawing.SolidBrush(Color.Blue);
+                Font font = new Font("Arial", 7);
+                SolidBrush textBrush = new SolidBrush(Color.Blue);
 
                 for (int i = 0; i < numCols; i++)
                 {
                     x1 += xh;
                     // Column labels are taken from characters 3-6 of the first row's names (E/W
                     // plus longitude), row labels from characters 0-2 (N/S plus latitude).
-                    lats[i] = tileGrid[0][i].Substring(3, 4);
+                    lons[i] = tileGrid[0][i].Substring(3, 4);
                     // Below 35 pixels per cell only the first and last column labels are drawn, to
                     // keep labels from overlapping; rows use a 20 pixel threshold.
                     if ((newCellSize < 35 && (i == 0 || i == numCols - 1))
                         || (newCellSize >= 35))
-                        g.DrawString(lats[i], t, b, x1, y0 - 15);
+                        g.DrawString(lons[i], font, textBrush, x1, y0 - 15);
                 }
 
                 for (int j = 0; j < numRows; j++)
                 {
                     y1 += yh;
-                    lons[j] = tileGrid[j][0].Substring(0, 3);
+                    lats[j] = tileGrid[j][0].Substring(0, 3);
                     if ((newCellSize < 20 && (j == 0 || j == numRows - 1))
                         || (newCellSize >= 20))
-                        g.DrawString(lons[j], t, b, x0 - 30, y1);
+                        g.DrawString(lats[j], font, textBrush, x0 - 30, y1);
                 }
                 #endregion
 
 
                 string aTile = "";
                 Point cellCorner = new Point();
-                SolidBrush bb = new SolidBrush(Color.Coral);
-                SolidBrush bbb = new SolidBrush(Color.Yellow);
+                SolidBrush dataTileBrush = new SolidBrush(Color.Coral);
+                SolidBrush hiliteTileBrush = new SolidBrush(Color.Yellow);
                 int ctr = 0;
                 for (int i = 0; i < numCols; i++)
                 {
@@ -462,12 +460,12 @@ namespace GGMplusExtractor
                             // The tile named by hiliteTile is filled yellow; other tiles that have
                             // data are coral.
                             if (aTile == hiliteTile)
-                                g.FillRectangle(bbb, new Rectangle(cellCorner.X,
+                                g.FillRectangle(hiliteTileBrush, new Rectangle(cellCorner.X,
                                 cellCorner.Y,
                                 newCellSize - 1,
                                 newCellSize - 1));
                             else
-                                g.FillRectangle(bb, new Rectangle(cellCorner.X,
+                                g.FillRectangle(dataTileBrush, new Rectangle(cellCorner.X,
                                 cellCorner.Y,
                                 newCellSize - 1,
                                 newCellSize - 1));
@@ -475,7 +473,7 @@ namespace GGMplusExtractor
                             // than 6 by 6.
                             if (numRows < 6 && numCols < 6)
                             {
-                                g.DrawString(aTile, t, b, cellCorner.X + 5, cellCorner.Y + 20);
+                                g.DrawString(aTile, font, textBrush, cellCorner.X + 5, cellCorner.Y + 20);
                             }
                         }
                     }
@@ -484,14 +482,14 @@ namespace GGMplusExtractor
                     Application.DoEvents();
                 }//next i
 
-                t.Dispose();
-                t = new Font("Arial", 10);
-                g.DrawString("Data tiles in range: " + ctr.ToString(), t, b, x0,panelHeight-20);
+                font.Dispose();
+                font = new Font("Arial", 10);
+                g.DrawString("Data tiles in range: " + ctr.ToString(), font, textBrush, x0,panelHeight-20);
 
-                t.Dispose();
-                b.Dispose();
-                bb.Dispose();
-                bbb.Dispose();
+                font.Dispose();
+                textBrush.Dispose();
+                dataTileBrush.Dispose();
+                hiliteTileBrush.Dispose();
                 g.Dispose();
                 toolStripStatusLabel1.Text = "";
 
@@ -872,16 +870,16 @@ namespace GGMplusExtractor
                 // Ensures a trailing separator before file names are appended.
                 if (downloadFolder.Substring(downloadFolder.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
                     downloadFolder += Path.DirectorySeparatorChar;
-                string localTilePath = downloadFolder + ggmReadmeFile;
+                string localReadmePath = downloadFolder + ggmReadmeFile;
                 // The readme is fetched only once per download folder.
-                if (!File.Exists(localTilePath))
-                    GetFile(ggmReadmeFileDir + ggmReadmeFile, localTilePath);
+                if (!File.Exists(localReadmePath))
+                    GetFile(ggmReadmeFileDir + ggmReadmeFile, localReadmePath);
                 processActive = true;
                 // Each selected tile is downloaded once for every checked data type, in the fixed
                 // order ga, dg, xi, eta, ha.
-                foreach (var tileNme in SelectedTilesListBox.Items)
+                foreach (var tile in SelectedTilesListBox.Items)
                 {
-                    tileName = tileNme.ToString();
+                    tileName = tile.ToString();
                     if (gaCheckBox.Checked)
                         DoDownload("ga");
                     if (dgCheckBox.Checked)
@@ -1004,10 +1002,10 @@ namespace GGMplusExtractor
             }
             else
             {
-                foreach (var fle in ConversionListBox.Items)
+                foreach (var file in ConversionListBox.Items)
                 {   
-                    if (GgmFileIsOK(fle.ToString()))
-                        DoConversion(fle.ToString());
+                    if (GgmFileIsOK(file.ToString()))
+                        DoConversion(file.ToString());
                 }
                 ClearList();
                 HidePicture();

@@ -279,16 +279,16 @@ namespace GGMplusExtractor
         #region Directory management
         private void DownloadDirLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string fn = DownloadDirLinkLabel.Text;
-            if (Directory.Exists(fn))
-                Process.Start(fn); //opens folder        
+            string folder = DownloadDirLinkLabel.Text;
+            if (Directory.Exists(folder))
+                Process.Start(folder); //opens folder        
         }
 
         private void ConversionDirLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string fn = ConversionDirLinkLabel.Text;
-            if (Directory.Exists(fn))
-                Process.Start(fn); //opens folder     
+            string folder = ConversionDirLinkLabel.Text;
+            if (Directory.Exists(folder))
+                Process.Start(folder); //opens folder     
         }
         #endregion
 
@@ -574,12 +574,12 @@ namespace GGMplusExtractor
             int rows = 1 + (latnums.Max() - latnums.Min()) / 5;
             rowList = new List<string>[rows];
             dataRowList = new List<string>[rows];
-            string fn = "";
+            string tileId = "";
             int row = 0;
             for (int lat = latnums.Max(); lat >= latnums.Min(); lat = lat - 5)
             {
                 rowList[row] = new List<string>();
-                fn = "";
+                tileId = "";
                 string latStr = lat.ToString();
                 string latDir;
                 if (lat < 0)
@@ -601,9 +601,9 @@ namespace GGMplusExtractor
                     if (latStr.Length < 2) latStr = "0" + latStr;
                     if (lonStr.Length == 2) lonStr = "0" + lonStr;
                     else if (lonStr.Length == 1) lonStr = "00" + lonStr;
-                    fn = latDir + latStr + lonDir + lonStr;
+                    tileId = latDir + latStr + lonDir + lonStr;
 
-                    rowList[row].Add(fn);
+                    rowList[row].Add(tileId);
                 }
                 row++;
             }
@@ -636,19 +636,18 @@ namespace GGMplusExtractor
 
         private bool NonNumber(TextBox tb)
         {
-            bool nonNum;
+            bool isNumber;
             int val = 0;
-            // TryParse returns true for a number, so nonNum actually holds "is a number", and the
-            // return value inverts it. A box that fails to parse is painted yellow.
-            nonNum = int.TryParse(tb.Text, out val);
-            if (!nonNum)
+            // A box that fails to parse is painted yellow.
+            isNumber = int.TryParse(tb.Text, out val);
+            if (!isNumber)
             {
                 if (tb == LatFromTextBox) LatFromTextBox.BackColor = Color.Yellow;
                 else if (tb == LatToTextBox) LatToTextBox.BackColor = Color.Yellow;
                 else if (tb == LongFromTextBox) LongFromTextBox.BackColor = Color.Yellow;
                 else if (tb == LongToTextBox) LongToTextBox.BackColor = Color.Yellow;
             }
-            return !nonNum;
+            return !isNumber;
         }
 
         private void GetTileRange()
@@ -885,9 +884,9 @@ namespace GGMplusExtractor
         }
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutForm frmAB = new AboutForm();
-            frmAB.ShowDialog();
-            frmAB.Close();
+            AboutForm aboutForm = new AboutForm();
+            aboutForm.ShowDialog();
+            aboutForm.Close();
         }
         private void licenceLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -973,7 +972,7 @@ namespace GGMplusExtractor
         {
             tabControl1.SelectedTab = SettingsTabPage;
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void StopButton_Click(object sender, EventArgs e)
         {
             // Setting downloadCompleted and a non-empty errorMessage is how this button signals
             // the download to stop.

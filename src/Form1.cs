@@ -208,7 +208,7 @@ namespace GGMplusExtractor
             private TabPage OptionsTabPage;
             private TabPage SettingsTabPage;
             private Panel PicturePanel;
-            private Button button1;
+            private Button StopButton;
         #endregion
 
         #region variable_declarations
@@ -541,10 +541,10 @@ namespace GGMplusExtractor
             ProxyAddressTextBox.Text = "";
 
             Uri geotestserverURL = new Uri(ggmSourcePath);
-            IWebProxy WProxy = WebRequest.GetSystemWebProxy();
+            IWebProxy systemProxy = WebRequest.GetSystemWebProxy();
             // If the system proxy bypasses the data server, webClient keeps its default proxy and
             // only the test download runs.
-            proxyIsBypassed = WProxy.IsBypassed(geotestserverURL);
+            proxyIsBypassed = systemProxy.IsBypassed(geotestserverURL);
 
             if (!proxyIsBypassed)
             {
@@ -588,8 +588,8 @@ namespace GGMplusExtractor
             try
             {
                 // Only opening the stream is tested; no data is read.
-                Stream asd = webClient.OpenRead(sourceSubPath);
-                asd.Close();
+                Stream stream = webClient.OpenRead(sourceSubPath);
+                stream.Close();
             }
             catch (Exception ex)
             {
