@@ -238,8 +238,6 @@ namespace GGMplusExtractor
             toolStripProgressBar1.Maximum = 100;
             toolStripProgressBar1.Value = 0;
             int toolBarUpdate = 0;
-            int fileFunc = 0;
-            if (func == "ga" || func == "ha") fileFunc = 4; else fileFunc = 2;
 
             // The raw grid file has no extension. Its header is the same name plus ".ers".
             string saveErm = saveFolder + fileName + "_" + func;
@@ -258,7 +256,6 @@ namespace GGMplusExtractor
 
 
                 BinaryWriter bw = new BinaryWriter(File.Open(saveErm, FileMode.Create));
-                int posn = 0;
                 // The loop counts from the last index down. This reverses the second array index
                 // relative to the order ReadGgmFile filled it in.
                 for (int y = 2499; y >= 0; y--)
@@ -278,7 +275,6 @@ namespace GGMplusExtractor
                         // output file.
                         if      (func == "ga" || func =="ha") bw.Write(g32[x, y]);
                         else bw.Write(g16[x, y]);
-                        posn += fileFunc;
 
                     }
 
@@ -383,7 +379,6 @@ namespace GGMplusExtractor
             objWriter.WriteLine("DatasetHeader End");
             objWriter.Flush();
             objWriter.Close();
-            objWriter = null;
         }
 
         private string GetSourcePath(string func)
@@ -477,9 +472,8 @@ namespace GGMplusExtractor
         /// </summary>
         private string RectifyDirectoryPath(string path)
         {
-            string p = path;
-            if (p.Substring(p.Length - 1, 1) != Path.DirectorySeparatorChar.ToString()) p += Path.DirectorySeparatorChar;
-            return p;
+            if (path.Substring(path.Length - 1, 1) != Path.DirectorySeparatorChar.ToString()) path += Path.DirectorySeparatorChar;
+            return path;
         }
 
         /// <summary>
@@ -979,7 +973,6 @@ namespace GGMplusExtractor
 
         private void SelectedTilesListBox_DragEnter(object sender, DragEventArgs e)
         {
-            string[] filePaths = (string[])e.Data.GetData(DataFormats.FileDrop);
             if (e.Data.GetDataPresent(DataFormats.FileDrop, false)) e.Effect = DragDropEffects.All;
         }
 
@@ -1035,9 +1028,8 @@ namespace GGMplusExtractor
             DrawGridOfTiles(null, null, true, "");
 
             RadioButton RadioSender = sender as RadioButton;
-            string tag = RadioSender.Name;
 
-            switch (tag)
+            switch (RadioSender.Name)
             {
                 case "DownloadAndConvertRadioButton":
                     SetupDownloadMode();

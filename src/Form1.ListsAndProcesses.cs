@@ -315,10 +315,8 @@ namespace GGMplusExtractor
                 tiles.Add(f);
 
             ConversionListBox.Items.Clear();
-            //remove duplicates
-            IEnumerable<string> ienum = tiles.Distinct();
-            //transfer to File list
-            foreach (string s in ienum)
+            //remove duplicates and transfer to File list
+            foreach (string s in tiles.Distinct())
                 ConversionListBox.Items.Add(s);
 
 
@@ -585,7 +583,7 @@ namespace GGMplusExtractor
             // answering No returns with the start button still disabled.
             if ( total> 50)
             {
-                DialogResult dr = MessageBox.Show("There are " + (numLats * numLons).ToString() + " tiles to compile!\nDo you want to make such a big compilation?",
+                DialogResult dr = MessageBox.Show("There are " + total.ToString() + " tiles to compile!\nDo you want to make such a big compilation?",
                     "Large compilation set!", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (dr == DialogResult.No)
                     return;
@@ -689,8 +687,7 @@ namespace GGMplusExtractor
             List<string> tileList = new List<string>();
             foreach (var tile in allTiles)
             {
-                pstr = tile;
-                tileList.Add(pstr.Replace(mergeTileSuffix,""));
+                tileList.Add(tile.Replace(mergeTileSuffix,""));
             }
             mergeRowList = GetTileRowList(tileList);
             // Each tile counts as 2500 lines by 2500 cells, so a 3 by 4 tile layout reports 7500
@@ -716,7 +713,7 @@ namespace GGMplusExtractor
             //  and see where each tile lies in relation to the others
             foreach (string p in tileList)
             {
-                pstr = (string)p;
+                pstr = p;
                 // The name is read at fixed positions: character 0 is N or S, characters 1-2 are
                 // the latitude, character 3 is E or W and characters 4-6 are the longitude, so
                 // every name must start with seven characters in that layout.
@@ -736,11 +733,11 @@ namespace GGMplusExtractor
             List<int> uniqueLons = new List<int>();
             foreach (var p in tileList)
             {
-                pstr = (string)p;
+                pstr = p;
                 latNumber = int.Parse(pstr.Substring(4, 3));
                 if (pstr.Substring(3, 1) == "W")
                     latNumber = -latNumber;
-                latNums.Add((latNumber));
+                latNums.Add(latNumber);
             }
             foreach (var uLon in latNums.Distinct())
             {
@@ -811,15 +808,12 @@ namespace GGMplusExtractor
 
 
             string tstring;
-            int ctr = -1;
             for (int i = 0; i < numRows; i++)
             {
                 returnRow[i] = new List<string>();
-                ctr = -1;
                 for (int j = 0; j < tileRowList[0].Count; j++)
                 {
                     returnRow[i].Add("");
-                    ctr++;
                     tstring = tileRowList[i][j];
                     foreach (var td in theTileList)
                     {
@@ -827,7 +821,7 @@ namespace GGMplusExtractor
                         // path or suffix still match the bare seven-character tile name.
                         if (td.Contains(tstring))
                         {
-                            returnRow[i][ctr] = tstring;
+                            returnRow[i][j] = tstring;
                             break;
                         }
                     }
@@ -935,8 +929,7 @@ namespace GGMplusExtractor
             // downloading.
             if (File.Exists(localTilePath))
             {
-                DialogResult result = new DialogResult();
-                result = MessageBox.Show(sourceFile + " download already existis.\nDo you want to overwrite it?",
+                DialogResult result = MessageBox.Show(sourceFile + " download already existis.\nDo you want to overwrite it?",
                     "File exists", MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation);
                 if (result == DialogResult.No)
                     return;
@@ -966,7 +959,7 @@ namespace GGMplusExtractor
             toolStripProgressBar1.Visible = false;
             if (errorMessage != "")
             {
-                MessageBox.Show("File download error.\n" + errorMessage.ToString());
+                MessageBox.Show("File download error.\n" + errorMessage);
             }
             else
             {
@@ -1050,8 +1043,7 @@ namespace GGMplusExtractor
 
             if (File.Exists(ermFile))
             {
-                DialogResult result = new DialogResult();
-                result = MessageBox.Show(tileName + " in ER Mapper format already existis.\nDo you want to overwrite it?",
+                DialogResult result = MessageBox.Show(tileName + " in ER Mapper format already existis.\nDo you want to overwrite it?",
                     "File exists", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (result == DialogResult.No)
                     return;
@@ -1094,8 +1086,7 @@ namespace GGMplusExtractor
         /// </summary>
         string GetDefaultMergeFileName()
         {
-            string returnVal = defaultMergeFileName;
-            return returnVal + mergeFileFunctional;
+            return defaultMergeFileName + mergeFileFunctional;
         }
         /// <summary>
         /// this method checks that the merge file name
@@ -1113,8 +1104,7 @@ namespace GGMplusExtractor
             string mergeFile = outputFolder + MergeFileTextBox.Text;
             if (File.Exists(mergeFile))
             {
-                DialogResult result = new DialogResult();
-                result = MessageBox.Show("Compilation file name exists.\nDo you want to overwrite it?",
+                DialogResult result = MessageBox.Show("Compilation file name exists.\nDo you want to overwrite it?",
                     "File exists", MessageBoxButtons.YesNo);
                 if (result == DialogResult.No)
                 {

@@ -326,11 +326,8 @@ namespace GGMplusExtractor
             }
             else
             {
-                if (assemInfo != null)
-                {
-                    buildVersion = assemInfo.GetName().Version.ToString();
-                    buildDateTime = DateTime.Today;
-                }
+                buildVersion = assemInfo.GetName().Version.ToString();
+                buildDateTime = DateTime.Today;
             }
 
             version = buildVersion.Substring(0, 5);
@@ -350,7 +347,7 @@ namespace GGMplusExtractor
             try
             {
                 stream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                stream.Read(buffer, 0, 2048);
+                stream.Read(buffer, 0, buffer.Length);
             }
             finally
             {
@@ -528,44 +525,38 @@ namespace GGMplusExtractor
         {
             ShowStatusMessage("", "Finding range of selected tiles ...");
             List<string> tstrings = new List<string>();
-            foreach (string S in SelectedTilesListBox.Items)
+            foreach (string s in SelectedTilesListBox.Items)
             {
-                string s = (string)S;
                 tstrings.Add(s);
             }
-            string tile;
             int num = 0;
             List<int> nums = new List<int>();
             List<int> latnums = new List<int>();
             List<int> longnums = new List<int>();
             foreach (string s in tstrings)
             {
-                tile = s;
                 // Selected items are expected to start with a tile name such as "N05E010": the
                 // direction letter, two latitude digits, a letter, then three longitude digits.
-                num = int.Parse(tile.Substring(1, 2));
-                if (tile.Substring(0, 1) == "S") num = -num;
+                num = int.Parse(s.Substring(1, 2));
+                if (s.Substring(0, 1) == "S") num = -num;
                 nums.Add(num);
             }
             IEnumerable<int> distinctNums = nums.Distinct();
             foreach (int n in distinctNums)
             {
-                int num1 = n;
-                latnums.Add(num1);
+                latnums.Add(n);
             }
             latnums.Sort(); latnums.Reverse(); nums.Clear();
             foreach (string s in tstrings)
             {
-                tile = s;
-                num = int.Parse(tile.Substring(4, 3));
-                if (tile.Substring(3, 1) == "W") num = -num;
+                num = int.Parse(s.Substring(4, 3));
+                if (s.Substring(3, 1) == "W") num = -num;
                 nums.Add(num);
             }
             distinctNums = nums.Distinct();
             foreach (int n in distinctNums)
             {
-                int num1 = n;
-                longnums.Add(num1);
+                longnums.Add(n);
             }
             longnums.Sort();
 
@@ -610,15 +601,12 @@ namespace GGMplusExtractor
             // This reallocation replaces the array made above with one of the same size, so every
             // row gets rebuilt as data-only entries.
             dataRowList = new List<string>[row];
-            int colmax = -1;
             for (int rowIndex = 0; rowIndex < row; rowIndex++)
             {
                 dataRowList[rowIndex] = new List<string>();
-                colmax = -1;
                 for (int colIndex = 0; colIndex < rowList[0].Count; colIndex++)
                 {
                     dataRowList[rowIndex].Add("");
-                    colmax++;
                     string s = rowList[rowIndex][colIndex];
                     foreach (object ss in SelectedTilesListBox.Items)
                     {
@@ -626,7 +614,7 @@ namespace GGMplusExtractor
                         // name as a substring.
                         if (ss.ToString().Contains(s))
                         {
-                            dataRowList[rowIndex][colmax] = s;
+                            dataRowList[rowIndex][colIndex] = s;
                             break;
                         }
                     }
@@ -752,7 +740,6 @@ namespace GGMplusExtractor
                     latStr = (-lat).ToString();
                 }
                 else latDir = "N";
-                int col = 0;
                 for (int lon = longmin; lon <= longmax; lon = lon + 5)
                 {
                     string lonStr = lon.ToString();
@@ -778,7 +765,6 @@ namespace GGMplusExtractor
                         // than one does. Both cases land in the catch and mark the cell as holding
                         // no data.
                         gridName = tileList.Single(p => p.Contains(tileName));
-                        col++;
                     }
                     catch
                     {
@@ -892,7 +878,6 @@ namespace GGMplusExtractor
         {
             string strLicenceFilename = "_BRAVORIO_ License.pdf";
             string licenceFileToOpen = "";
-            Assembly asmCurrent = System.Reflection.Assembly.GetExecutingAssembly();
             if (ApplicationDeployment.IsNetworkDeployed)
             {
                 string tempDir = Path.GetTempPath();
@@ -917,11 +902,8 @@ namespace GGMplusExtractor
             }
             else
             {
-                if (asmCurrent != null)
-                {
-                    FileInfo fi = new FileInfo(Application.ExecutablePath);
-                    licenceFileToOpen = Path.Combine(fi.DirectoryName, "_BRAVORIO_ License.pdf");
-                }
+                FileInfo fi = new FileInfo(Application.ExecutablePath);
+                licenceFileToOpen = Path.Combine(fi.DirectoryName, strLicenceFilename);
             }
             // If the file cannot be opened, a short summary is shown in a message box instead.
             try

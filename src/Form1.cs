@@ -608,8 +608,6 @@ namespace GGMplusExtractor
         {
             string dataPath = "_GGMplus_tilelist_dh.txt";
 
-            Assembly asm = Assembly.GetExecutingAssembly();
-
             // When the app is network deployed, the tile list is read from the embedded resource
             // and copied to a file in the temp folder, because TextFieldParser here is given a
             // file path.
@@ -636,13 +634,10 @@ namespace GGMplusExtractor
             }
             else
             {
-                if (asm != null)
-                {
-                    // Otherwise the list file must sit next to the executable.
-                    FileInfo location = new FileInfo(Application.ExecutablePath);
+                // Otherwise the list file must sit next to the executable.
+                FileInfo location = new FileInfo(Application.ExecutablePath);
 
-                    dataPath = Path.Combine(location.DirectoryName, "_GGMplus_tilelist_dh.txt");
-                }
+                dataPath = Path.Combine(location.DirectoryName, dataPath);
             }
 
             using (TextFieldParser parser = FileSystem.OpenTextFieldParser(dataPath))
@@ -786,7 +781,6 @@ namespace GGMplusExtractor
             SelectedTilesListBox.SelectedIndexChanged -= new System.EventHandler(this.SelectedTilesListBox_SelectedIndexChanged);
 
             string myTileId = "";
-            tileCount = 0;
 
             GetTileRange();
 
@@ -796,20 +790,13 @@ namespace GGMplusExtractor
             string latNumStr, longNumStr;
             string latHem, longHem;
 
-            int numLatTiles = 0;
             // Tiles lie on a 5-degree grid. Both bounds are inclusive. With the default range S05
             // to N05 and W005 to E005, the latitude steps are -5, 0 and 5, and the longitude steps
             // are the same, giving up to 9 candidate IDs.
-            for (int num = startLatNum; num <= endLatNum; num += 5)
+            for (latNum = startLatNum; latNum <= endLatNum; latNum += 5)
             {
-                for (int num2 = startLongNum; num2 <= endLongNum; num2 += 5)
+                for (longNum = startLongNum; longNum <= endLongNum; longNum += 5)
                 {
-                    // This counts every candidate cell, not only the tiles that exist.
-                    numLatTiles++;
-
-                    latNum = num;
-                    longNum = num2;
-
                     latNumStr = latNum.ToString();
                     longNumStr = longNum.ToString();
 
