@@ -226,7 +226,7 @@ namespace GGMplusExtractor
             Cursor.Current = Cursors.WaitCursor;
             String fileName = tileName;
             // Substring on an empty saveFolder would throw, so the folder must not be empty.
-            if (saveFolder.Substring(saveFolder.Length - 1) != Path.DirectorySeparatorChar.ToString()) saveFolder += Path.DirectorySeparatorChar;
+            saveFolder = RectifyDirectoryPath(saveFolder);
 
             // write progress bar
             toolStripStatusLabel1.Visible = true;

@@ -657,9 +657,6 @@ namespace GGMplusExtractor
             string pstr = ConversionListBox.Items[0].ToString();
             FileInfo inputPathInfo = new FileInfo(pstr);
             string dirName = inputPathInfo.DirectoryName;
-            string workDir = dirName;
-            if (workDir.Substring(workDir.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
-                workDir += Path.DirectorySeparatorChar;
             foreach (var p in ConversionListBox.Items)
             {
                 pstr = (string)p;
@@ -862,8 +859,7 @@ namespace GGMplusExtractor
                 downloadFolder = DownloadDirLinkLabel.Text.Trim();
                 Cursor.Current = Cursors.WaitCursor;
                 // Ensures a trailing separator before file names are appended.
-                if (downloadFolder.Substring(downloadFolder.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
-                    downloadFolder += Path.DirectorySeparatorChar;
+                downloadFolder = RectifyDirectoryPath(downloadFolder);
                 string localReadmePath = downloadFolder + ggmReadmeFile;
                 // The readme is fetched only once per download folder.
                 if (!File.Exists(localReadmePath))
